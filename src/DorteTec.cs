@@ -243,6 +243,7 @@ namespace CCS2012
         {
             InitializeComponent();
             this.Enter += new System.EventHandler(NumTextBox_Enter);
+            this.TextChanged += new System.EventHandler(NumTextBox_TextChanged);
         }
 
         #region 组件设计器生成的代码

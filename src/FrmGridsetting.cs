@@ -56,6 +56,7 @@ namespace CCS2012
             {
                 return;
             }
+            sort();
             // Callers read drResult, not DialogResult; closing any other way leaves it at None.
             drResult = DialogResult.Yes;
             this.Close();
@@ -144,7 +145,7 @@ namespace CCS2012
             for (int i = 0; i < listView1.Items.Count; i++)
             {
                 count = count + 1;
-                listView1.Items[i].SubItems[1].Text = count.ToString();
+                listView1.Items[i].SubItems[2].Text = count.ToString();
             }
            
         }

@@ -55,6 +55,7 @@ namespace CCS2012
             {
                 return;
             }
+            sort();
             // Result goes in drResult; closing without either button leaves it None.
             drResult = DialogResult.Yes;
             this.Close();
@@ -133,7 +134,7 @@ namespace CCS2012
             for (int i = 0; i < listView1.Items.Count; i++)
             {
                 number++;
-                listView1.Items[i].SubItems[1].Text = number.ToString();
+                listView1.Items[i].SubItems[2].Text = number.ToString();
             }
         }
 

@@ -212,7 +212,18 @@ namespace CCS2012
 		private userRight mUserRight;
 		public void ResetEnabled(userRight tUserRight)
 		{
-			
+			mUserRight = tUserRight;
+			if (tUserRight == null)
+			{
+				return;
+			}
+			btnAdd.Enabled = tUserRight.AddRight;
+			btnEdit.Enabled = tUserRight.EditRight;
+			btnDelete.Enabled = tUserRight.DeleteRight;
+			btnPrint.Enabled = tUserRight.PrintRight;
+			btnOutput.Enabled = tUserRight.OutPutRight;
+			btnSeek.Enabled = tUserRight.SeekRight;
+			btnFind.Enabled = tUserRight.SeekRight;
 		}
 
 		#region Component Designer generated code

@@ -1,6 +1,5 @@
 namespace CCS2012
 {
-    using AccessWeb;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -514,6 +513,18 @@ namespace CCS2012
 
         public void ResetEnabled(userRight tUserRight)
         {
+            this.mUserRight = tUserRight;
+            if (tUserRight == null)
+            {
+                return;
+            }
+            this.btnAdd.Enabled = tUserRight.AddRight;
+            this.btnEdit.Enabled = tUserRight.EditRight;
+            this.btnDelete.Enabled = tUserRight.DeleteRight;
+            this.btnPrint.Enabled = tUserRight.PrintRight;
+            this.btnOutput.Enabled = tUserRight.OutPutRight;
+            this.btnSeek.Enabled = tUserRight.SeekRight;
+            this.btnFind.Enabled = tUserRight.SeekRight;
         }
 
         public delegate void ButtonAddEventHandler();
