@@ -15,8 +15,6 @@ namespace CCS2012
             Flat = 1
         }
 
-        private Style mButtonStyle;
-
         public MenuLeftButton()
             : base()
         {
@@ -27,10 +25,9 @@ namespace CCS2012
 
         public Style ButtonStyle
         {
-            get { return mButtonStyle; }
+            get { return mFlat ? Style.Flat : Style.Vista; }
             set
             {
-                mButtonStyle = value;
                 mFlat = (value == Style.Flat);
                 this.Invalidate();
             }
