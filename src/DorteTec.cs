@@ -296,9 +296,9 @@ namespace CCS2012
         /// <param name="e"></param>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            // In integer mode only characters that Char.IsNumber accepts get through, and the
-            // method returns before the general filter below.
-            if (integerOnly && !Char.IsNumber(e.KeyChar))
+            // In integer mode only backspace (8) and characters that Char.IsNumber accepts get
+            // through; any other key is marked handled before the general filter below.
+            if (integerOnly && !Char.IsNumber(e.KeyChar) && e.KeyChar != 8)
             {
                 e.Handled = true;
                 return;
@@ -354,10 +354,13 @@ namespace CCS2012
                     ImmSimulateHotKey(this.Parent.Handle, 0x00000011);
                 }
             }
+            ImmReleaseContext(this.Parent.Handle, im);
         }
 
         [DllImport("imm32.dll")]
         public static extern IntPtr ImmGetContext(IntPtr hwnd);
+        [DllImport("imm32.dll")]
+        public static extern bool ImmReleaseContext(IntPtr hwnd, IntPtr himc);
         [DllImport("imm32.dll")]
         public static extern bool ImmGetOpenStatus(IntPtr himc);
         [DllImport("imm32.dll")]

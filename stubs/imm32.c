@@ -27,6 +27,12 @@ void *ImmGetContext(void *hwnd)
     return &context;
 }
 
+/* The one input context is never freed, so releasing it only reports success. */
+int ImmReleaseContext(void *hwnd, void *himc)
+{
+    return 1;
+}
+
 int ImmGetOpenStatus(void *himc)
 {
     return ((InputContext *)himc)->open;

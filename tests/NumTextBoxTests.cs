@@ -22,7 +22,7 @@ namespace CCS2012.Tests
             Assert.IsFalse(Handled(box, '5') || Handled(box, '.') || Handled(box, '-') || Handled(box, '\b'));
             Assert.IsTrue(Handled(box, 'a'));
             box.IntegerOnly = true;
-            Assert.IsFalse(Handled(box, '7'));
+            Assert.IsFalse(Handled(box, '7') || Handled(box, '\b'));
             Assert.IsTrue(Handled(box, '.') || Handled(box, '-'));
             box.Text = "123";
             Assert.AreEqual(123, box.IntegerValue);

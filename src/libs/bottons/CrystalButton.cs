@@ -174,6 +174,7 @@ namespace CCS2012.libs.bottons
             {
                 SolidBrush BaseBrush = new SolidBrush(Color.Silver);
                 g.FillRectangle(BaseBrush, CbtnInnerClientRect);
+                BaseBrush.Dispose();
                 // InnerAlphaGap reaches 96 on hover, and these alpha setters do not check their
                 // range. Keep hlAlpha and nmAlpha within 96..255, or FromArgb throws here.
                 HeighLightBrush = new LinearGradientBrush(CbtnHeighLightRect, Color.White, Color.FromArgb(this.hlAlpha - this.InnerAlphaGap, this.bsColor), LinearGradientMode.Vertical);
@@ -216,6 +217,8 @@ namespace CCS2012.libs.bottons
             Pen OuterFrame = new Pen(Color.FromArgb(CbtnAlpha, this.bsColor));
             GraphicsPath GP4 = GetGraphicPath(CBtnPaintRect, 3);
             g.DrawPath(OuterFrame, GP4);
+            OuterFrame.Dispose();
+            GP4.Dispose();
 
             CbtnAlpha = this.FrameAlpha;
             if (CbtnAlpha < 96)
@@ -229,6 +232,8 @@ namespace CCS2012.libs.bottons
             OuterFrame = new Pen(Color.FromArgb(CbtnAlpha - 96, this.bsColor));
             GP4 = GetGraphicPath(CBtnPaintRect, 2);
             g.DrawPath(OuterFrame, GP4);
+            OuterFrame.Dispose();
+            GP4.Dispose();
 
             CbtnAlpha = this.FrameAlpha;
             if (CbtnAlpha < 160)
@@ -240,6 +245,8 @@ namespace CCS2012.libs.bottons
             OuterFrame = new Pen(Color.FromArgb(CbtnAlpha - 160, this.bsColor));
             GP4 = GetGraphicPath(CBtnPaintRect, 1);
             g.DrawPath(OuterFrame, GP4);
+            OuterFrame.Dispose();
+            GP4.Dispose();
 
             gpath.AddString(strText, this.Font.FontFamily, (int)this.Font.Style, this.Font.Size, r, SFmat);
 
@@ -247,6 +254,17 @@ namespace CCS2012.libs.bottons
 
             Graphics NetG = e.Graphics;
             NetG.DrawImage(PaintBmp, 0, 0);
+
+            p.Dispose();
+            Sbrr.Dispose();
+            GP.Dispose();
+            SFmat.Dispose();
+            gpath.Dispose();
+            txtBrush.Dispose();
+            HeighLightBrush.Dispose();
+            NormalBrush.Dispose();
+            g.Dispose();
+            PaintBmp.Dispose();
         }
 
         private void tmrOn_Tick(object sender, EventArgs e)
