@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Data.OleDb;
-using System.Reflection.Emit;
 using System.Runtime.InteropServices;
 
 namespace CCS2012
@@ -178,7 +176,7 @@ namespace CCS2012
         {
             // Open keeps the indicator visible after the next refresh; Close hides it, the same as
             // the parameterless overload.
-            lContinue = (tContinue == ContinueMode.Open) ? true : false;
+            lContinue = tContinue == ContinueMode.Open;
             this.Visible = true;
             readThread = new System.Threading.Thread(new System.Threading.ThreadStart(StartLoading));
             readThread.Start();
@@ -344,14 +342,12 @@ namespace CCS2012
                 //IME_CMODE_FULLSHAPE
                 int lpConv = 0;
                 int lpSent = 0;
-                bool i;
-                i = ImmGetConversionStatus(im, ref lpConv, ref lpSent);
-                // 0x00000008 is IME_CMODE_FULLSHAPE. When full-width mode is on, it is toggled off
-                // so that typed digits arrive half-width.
-                if (i && ((lpConv & 0x00000008) > 0))
+                // When full-width mode is on, it is toggled off so that typed digits arrive
+                // half-width.
+                if (ImmGetConversionStatus(im, ref lpConv, ref lpSent) && ((lpConv & IME_CMODE_FULLSHAPE) > 0))
                 {
-                    //IME_CHOTKEY_SHAPE_TOGGLE,转换输入法状态
-                    ImmSimulateHotKey(this.Parent.Handle, 0x00000011);
+                    //转换输入法状态
+                    ImmSimulateHotKey(this.Parent.Handle, IME_CHOTKEY_SHAPE_TOGGLE);
                 }
             }
             ImmReleaseContext(this.Parent.Handle, im);
@@ -418,7 +414,7 @@ namespace CCS2012
 
         public delegate void GetServerDataEventHandler();
 
-        private delegate void ThreadCompleteaEventHandler();
+        private delegate void ThreadCompleteEventHandler();
 
         protected delegate void ShowMessageDelegate(string tMsg);
         
@@ -586,11 +582,11 @@ namespace CCS2012
         public void getDts()
         {
             obMe.getServerData();
-            // ThreadCompletea is always subscribed in the constructor, so completion always
-            // reaches SquareEventHandler.
-            if (ThreadCompletea != null)
+            // ThreadComplete is always subscribed in the constructor, so completion always
+            // reaches LoadState_ThreadComplete.
+            if (ThreadComplete != null)
             {
-                ThreadCompletea();
+                ThreadComplete();
             }
         }
 
@@ -630,9 +626,9 @@ namespace CCS2012
         #endregion
 
         #region 事件
-        private event ThreadCompleteaEventHandler ThreadCompletea;
+        private event ThreadCompleteEventHandler ThreadComplete;
 
-        private void SquareEventHandler()
+        private void LoadState_ThreadComplete()
         {
             try
             {
@@ -674,7 +670,7 @@ namespace CCS2012
 
         public void start(ContinueMode tContinue )
         {
-            lContinue=(tContinue==ContinueMode.Open)? true : false;
+            lContinue=tContinue==ContinueMode.Open;
             this.Visible=true;
             readThread=new System.Threading.Thread(new System.Threading.ThreadStart(StartLoading));
             readThread.Start();
@@ -710,7 +706,7 @@ namespace CCS2012
 
         /// <summary>
         /// This is the interface-based alternative to the GetServerDatas and DisplayDatas events.
-        /// Completion is routed through ThreadCompletea instead of a direct Invoke.
+        /// Completion is routed through ThreadComplete instead of a direct Invoke.
         /// </summary>
         public void start(IfLoad tfrm)
         {
@@ -724,7 +720,7 @@ namespace CCS2012
 
         public void start(IfLoad tfrm,ContinueMode tContinue )
         {
-            lContinue=(tContinue==ContinueMode.Open)? true : false;
+            lContinue=tContinue==ContinueMode.Open;
             obMe = tfrm;
             this.Visible=true;
             readThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.getDts));
@@ -738,7 +734,7 @@ namespace CCS2012
             InitializeComponent();
             // The control is hidden until one of the start overloads is called.
             this.Visible = false;
-            ThreadCompletea += new ThreadCompleteaEventHandler(SquareEventHandler);
+            ThreadComplete += new ThreadCompleteEventHandler(LoadState_ThreadComplete);
         }
 
         private void LoadState_Load(object sender, EventArgs e)
