@@ -23,7 +23,7 @@ namespace CCS2012.libs.bottons
         /// <summary>
         /// Any value other than "MosDown" or "MosUp" paints the normal look.
         /// </summary>
-        string strMosFlag = "Narmal";
+        string strMosFlag = "Normal";
 
         public CrystalButton()
         {
@@ -144,21 +144,21 @@ namespace CCS2012.libs.bottons
             Rectangle CBtnOuterClientRect = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
             // The highlight takes the top two fifths using integer division. For height 32 that is
             // (32/5)*2 = 12 rows.
-            Rectangle CbtnHeighLightRect = new Rectangle(1, 1, this.Width - 3, (this.Height / 5) * 2);
+            Rectangle CbtnHighLightRect = new Rectangle(1, 1, this.Width - 3, (this.Height / 5) * 2);
             // This starts one row above the highlight's bottom so the two fills overlap and leave
             // no seam. For height 32: y = 12, height 18, ending at row 30 like the inner client
             // rect.
-            Rectangle CbtnNormalRect = new Rectangle(1, CbtnHeighLightRect.Bottom - 1, this.Width - 3, this.Height - CbtnHeighLightRect.Height - 2);
+            Rectangle CbtnNormalRect = new Rectangle(1, CbtnHighLightRect.Bottom - 1, this.Width - 3, this.Height - CbtnHighLightRect.Height - 2);
             Rectangle CbtnInnerClientRect = new Rectangle(1, 1, this.Width - 3, this.Height - 3);
 
-            LinearGradientBrush HeighLightBrush;
+            LinearGradientBrush HighLightBrush;
             SolidBrush NormalBrush;
             Pen p = new Pen(this.bsColor);
-            SolidBrush Sbrr = new SolidBrush(Color.White);
+            SolidBrush WhiteBrush = new SolidBrush(Color.White);
             GraphicsPath GP = GetGraphicPath(CBtnOuterClientRect, 3);
 
             g.DrawPath(p, GP);
-            g.FillRectangle(Sbrr, CbtnInnerClientRect);
+            g.FillRectangle(WhiteBrush, CbtnInnerClientRect);
 
             // This is the caption layout box. It is shifted by one pixel when pressed.
             Rectangle r = new Rectangle(-1, -1, this.Width, this.Height);
@@ -177,8 +177,8 @@ namespace CCS2012.libs.bottons
                 BaseBrush.Dispose();
                 // InnerAlphaGap reaches 96 on hover, and these alpha setters do not check their
                 // range. Keep hlAlpha and nmAlpha within 96..255, or FromArgb throws here.
-                HeighLightBrush = new LinearGradientBrush(CbtnHeighLightRect, Color.White, Color.FromArgb(this.hlAlpha - this.InnerAlphaGap, this.bsColor), LinearGradientMode.Vertical);
-                g.FillRectangle(HeighLightBrush, CbtnHeighLightRect);
+                HighLightBrush = new LinearGradientBrush(CbtnHighLightRect, Color.White, Color.FromArgb(this.hlAlpha - this.InnerAlphaGap, this.bsColor), LinearGradientMode.Vertical);
+                g.FillRectangle(HighLightBrush, CbtnHighLightRect);
                 NormalBrush = new SolidBrush(Color.FromArgb(this.nmAlpha - this.InnerAlphaGap, this.bsColor));
                 g.FillRectangle(NormalBrush, CbtnNormalRect);
                 r.Offset(1, 1);
@@ -186,16 +186,16 @@ namespace CCS2012.libs.bottons
             }
             else if (strMosFlag == "MosUp")
             {
-                HeighLightBrush = new LinearGradientBrush(CbtnHeighLightRect, Color.White, Color.FromArgb(this.hlAlpha - this.InnerAlphaGap, this.bsColor), LinearGradientMode.Vertical);
-                g.FillRectangle(HeighLightBrush, CbtnHeighLightRect);
+                HighLightBrush = new LinearGradientBrush(CbtnHighLightRect, Color.White, Color.FromArgb(this.hlAlpha - this.InnerAlphaGap, this.bsColor), LinearGradientMode.Vertical);
+                g.FillRectangle(HighLightBrush, CbtnHighLightRect);
                 NormalBrush = new SolidBrush(Color.FromArgb(this.nmAlpha - this.InnerAlphaGap, this.bsColor));
                 g.FillRectangle(NormalBrush, CbtnNormalRect);
                 r.Offset(0, 0);
             }
             else
             {
-                HeighLightBrush = new LinearGradientBrush(CbtnHeighLightRect, Color.White, Color.FromArgb(this.hlAlpha, this.bsColor), LinearGradientMode.Vertical);
-                g.FillRectangle(HeighLightBrush, CbtnHeighLightRect);
+                HighLightBrush = new LinearGradientBrush(CbtnHighLightRect, Color.White, Color.FromArgb(this.hlAlpha, this.bsColor), LinearGradientMode.Vertical);
+                g.FillRectangle(HighLightBrush, CbtnHighLightRect);
                 NormalBrush = new SolidBrush(Color.FromArgb(this.nmAlpha - this.InnerAlphaGap, this.bsColor));
                 g.FillRectangle(NormalBrush, CbtnNormalRect);
                 r.Offset(0, 0);
@@ -214,11 +214,11 @@ namespace CCS2012.libs.bottons
             }
             
             Rectangle CBtnPaintRect = new Rectangle(0,0,this.Width-1,this.Height-1);
-            Pen OuterFrame = new Pen(Color.FromArgb(CbtnAlpha, this.bsColor));
-            GraphicsPath GP4 = GetGraphicPath(CBtnPaintRect, 3);
-            g.DrawPath(OuterFrame, GP4);
-            OuterFrame.Dispose();
-            GP4.Dispose();
+            Pen FramePen = new Pen(Color.FromArgb(CbtnAlpha, this.bsColor));
+            GraphicsPath FramePath = GetGraphicPath(CBtnPaintRect, 3);
+            g.DrawPath(FramePen, FramePath);
+            FramePen.Dispose();
+            FramePath.Dispose();
 
             CbtnAlpha = this.FrameAlpha;
             if (CbtnAlpha < 96)
@@ -229,11 +229,11 @@ namespace CCS2012.libs.bottons
             // The three frames fade in at staggered points: outer at FrameAlpha, middle at
             // FrameAlpha - 96, inner at FrameAlpha - 160, each floored at 0. For example,
             // FrameAlpha 128 gives 128, 32 and 0.
-            OuterFrame = new Pen(Color.FromArgb(CbtnAlpha - 96, this.bsColor));
-            GP4 = GetGraphicPath(CBtnPaintRect, 2);
-            g.DrawPath(OuterFrame, GP4);
-            OuterFrame.Dispose();
-            GP4.Dispose();
+            FramePen = new Pen(Color.FromArgb(CbtnAlpha - 96, this.bsColor));
+            FramePath = GetGraphicPath(CBtnPaintRect, 2);
+            g.DrawPath(FramePen, FramePath);
+            FramePen.Dispose();
+            FramePath.Dispose();
 
             CbtnAlpha = this.FrameAlpha;
             if (CbtnAlpha < 160)
@@ -242,26 +242,25 @@ namespace CCS2012.libs.bottons
             }
 
             CBtnPaintRect = new Rectangle(2, 2, this.Width - 5, this.Height - 5);
-            OuterFrame = new Pen(Color.FromArgb(CbtnAlpha - 160, this.bsColor));
-            GP4 = GetGraphicPath(CBtnPaintRect, 1);
-            g.DrawPath(OuterFrame, GP4);
-            OuterFrame.Dispose();
-            GP4.Dispose();
+            FramePen = new Pen(Color.FromArgb(CbtnAlpha - 160, this.bsColor));
+            FramePath = GetGraphicPath(CBtnPaintRect, 1);
+            g.DrawPath(FramePen, FramePath);
+            FramePen.Dispose();
+            FramePath.Dispose();
 
             gpath.AddString(strText, this.Font.FontFamily, (int)this.Font.Style, this.Font.Size, r, SFmat);
 
             g.FillPath(txtBrush, gpath);
 
-            Graphics NetG = e.Graphics;
-            NetG.DrawImage(PaintBmp, 0, 0);
+            e.Graphics.DrawImage(PaintBmp, 0, 0);
 
             p.Dispose();
-            Sbrr.Dispose();
+            WhiteBrush.Dispose();
             GP.Dispose();
             SFmat.Dispose();
             gpath.Dispose();
             txtBrush.Dispose();
-            HeighLightBrush.Dispose();
+            HighLightBrush.Dispose();
             NormalBrush.Dispose();
             g.Dispose();
             PaintBmp.Dispose();
