@@ -27,7 +27,7 @@ namespace CCS2012
                 item = new ListViewItem();
                 // Checked only when the cell text is exactly "True"; DBNull or any other text
                 // leaves the row unchecked.
-                item.Checked = dr["iSshow"].ToString() == "True" ? true : false;
+                item.Checked = dr["iSshow"].ToString() == "True";
                 // A new item already owns SubItems[0], so title lands at index 1, then SN, Width,
                 // Name and DataPropertyName at 2 to 5. Only the first two columns are visible.
                 item.SubItems.Add(dr["title"].ToString());
@@ -76,12 +76,11 @@ namespace CCS2012
             {
                 foreach (ListViewItem lvw in listView.SelectedItems)
                 {
-                    ListViewItem itemTemp = lvw;
                     int indexOld = lvw.Index;
                     //从原来位置删除
                     listView.Items.RemoveAt(indexOld);
                     //插入到指定位置
-                    listView.Items.Insert(indexOld - 1, itemTemp);
+                    listView.Items.Insert(indexOld - 1, lvw);
                 }
             }
             listView.EndUpdate();

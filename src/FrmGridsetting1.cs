@@ -75,12 +75,11 @@ namespace CCS2012
             {
                 foreach (ListViewItem selected in listView.SelectedItems)
                 {
-                    ListViewItem moving = selected;
                     int position = selected.Index;
                     //从原来位置删除
                     listView.Items.RemoveAt(position);
                     //插入到上一位置
-                    listView.Items.Insert(position - 1, moving);
+                    listView.Items.Insert(position - 1, selected);
                 }
             }
             listView.EndUpdate();
