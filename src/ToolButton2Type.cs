@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace CCS2012
@@ -91,8 +92,9 @@ namespace CCS2012
             if (!mButtonColor.IsEmpty)
             {
                 using (SolidBrush b = new SolidBrush(mButtonColor))
+                using (GraphicsPath edge = RoundRect(new Rectangle(0, 0, this.Width - 1, this.Height - 1), 4))
                 {
-                    g.FillPath(b, RoundRect(new Rectangle(0, 0, this.Width - 1, this.Height - 1), 4));
+                    g.FillPath(b, edge);
                 }
             }
             //平面样式平常不显示 MouseUpImage，只在鼠标经过时显示
